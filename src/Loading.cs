@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class Loading : MonoBehaviour
+{
+    public static Loading loadScript;
+
+    void Awake()
+    {
+        loadScript = this;
+    }
+
+    public void HideLoadingDeleay()
+    {
+        Invoke("HideLoading", 1f);
+    }
+
+    void HideLoading()
+    {
+        gameObject.SetActive(false);
+    }
+}

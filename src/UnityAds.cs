@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+
+public class UnityAds : MonoBehaviour
+{
+    public static UnityAds unityads;
+
+    void Start()
+    {
+        unityads = this;
+        Advertisement.Initialize(AdsIds.unityId);
+    }
+
+    public bool ShowAds()
+    {
+        if (Advertisement.IsReady())
+        {
+            Advertisement.Show();
+            return true;
+        }
+        return false;
+    }
+}
