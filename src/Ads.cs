@@ -113,6 +113,7 @@ public class Ads : MonoBehaviour
     }
     public void loadAdMobInterstitialM2()
     {
+        interstitial.Destroy();
         interstitial = new GoogleMobileAds.Api.InterstitialAd(AdsIds.admobFullId);
         interstitial.OnAdClosed += AdClosed;
 

@@ -91,6 +91,11 @@ namespace GoogleMobileAds.Api
             loaded = AdNetwork.AdMob.HasAds;
             if (loaded && OnAdLoaded != null) OnAdLoaded(this, EventArgs.Empty);
         }
+
+        public void Destroy()
+        {
+            loaded = false;
+        }
     }
 
     public class RewardBasedVideoAd : FullScreenAd
