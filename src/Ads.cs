@@ -162,7 +162,7 @@ public class Ads : MonoBehaviour
         if (bFirst)
         {
             bFirst = false;
-            Loading.loadScript.HideLoadingDeleay();
+            Loading.loadScript.HideLoadingDelay();
         }
     }
     public void AdClosed(object sender, System.EventArgs args)

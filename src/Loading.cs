@@ -9,7 +9,7 @@ public class Loading : MonoBehaviour
         loadScript = this;
     }
 
-    public void HideLoadingDeleay()
+    public void HideLoadingDelay()
     {
         Invoke("HideLoading", 1f);
     }
