@@ -47,7 +47,7 @@ public class GamePlayR : MonoBehaviour
         if (GameR.weaponManager != null && !bGame)
         {
             GameR.weaponManager.SetWeaponsPref(gameRes.weapons);
-            GameR.mapManager.setMapsRref(gameRes.maps);
+            GameR.mapManager.setMapsPref(gameRes.maps);
             GameR.propManager.SetDecoyPref(gameRes.decoy);
 
             bGame = true;

@@ -4,7 +4,7 @@ public class MapManagerR : MonoBehaviour
 {
     public GameObject[] maps;
 
-    public void setMapsRref(GameObject[] maps)
+    public void setMapsPref(GameObject[] maps)
     {
         this.maps = maps;
     }
