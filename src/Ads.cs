@@ -86,8 +86,7 @@ public class Ads : MonoBehaviour
         // other ads.
         try
         {
-            string adBanner = BANNERID;
-             _bannerView= new GoogleMobileAds.Api.BannerView(adBanner, GoogleMobileAds.Api.AdSize.Banner, GoogleMobileAds.Api.AdPosition.BottomRight);
+             _bannerView= new GoogleMobileAds.Api.BannerView(BANNERID, GoogleMobileAds.Api.AdSize.Banner, GoogleMobileAds.Api.AdPosition.BottomRight);
             GoogleMobileAds.Api.AdRequest request = new GoogleMobileAds.Api.AdRequest.Builder().Build();
             _bannerView.LoadAd(request);
 
