@@ -16,10 +16,8 @@ public class GamePlayR : MonoBehaviour
     #region unity
     void Awake()
     {
-        #region 
         gameSoundResPlay = GameObject.FindGameObjectWithTag("Games")
             .GetComponent<GameSoundResPlayR>();
-        #endregion
         gameRes = GameObject.FindGameObjectWithTag("Games").GetComponent<GameResR>();
         move = GameObject.FindGameObjectWithTag("Games").GetComponent<MoveR>();
         effectsManager = GameObject.FindGameObjectWithTag("Games").GetComponent<EffectsManagerR>();
